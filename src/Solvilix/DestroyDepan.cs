@@ -1,0 +1,17 @@
+using UnityEngine;
+public class DestroyDepan : MonoBehaviour {
+
+	public float delayNya = 3.5f;
+
+
+	void Update () {
+		delayNya -= Time.deltaTime;
+
+		if (delayNya <= 0f) {
+			PanggilMisro ();
+		}
+	}
+	void PanggilMisro (){
+		Destroy (this.gameObject);
+	}
+}

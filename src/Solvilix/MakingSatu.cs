@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class MakingSatu : MonoBehaviour {
+
+	public int muterXx;
+	public int muterYy;
+	public float sudutNye;
+	public int bataSudut;
+
+	float waktuSatu = 1.3f;
+	
+	void Update () {
+
+		waktuSatu -= Time.deltaTime;
+
+		if (waktuSatu <= 0f && sudutNye >= bataSudut) {
+			sudutNye -= 1.2f;
+			Vector3 theDevil = new Vector3 (muterXx, muterYy, 0);
+			transform.rotation = Quaternion.AngleAxis (sudutNye, theDevil);
+		}
+
+	}
+}

@@ -1,0 +1,104 @@
+using UnityEngine;
+
+public class PutarKubus : MonoBehaviour
+{
+	private float xX;
+	private int nilaiGentos;
+	private float yY = 1f;
+	private float zZ = 1f;
+	private float waktuTiga;
+	private float satu;
+	private float dua;
+	private float tiga;
+	private float empat;
+	private float lima;
+	private float enam;
+	private float tujuh;
+	private float delapan;
+	private int kesulitan;
+
+	void Awake()
+	{
+		kesulitan = PlayerPrefs.GetInt("EasyNormal");
+		nilaiGentos = PlayerPrefs.GetInt("Kasuslo");
+	}
+	// Use this for initialization
+	void Start ()
+	{
+		if (nilaiGentos == 3 || nilaiGentos == 4 || nilaiGentos == 6 || nilaiGentos == 8)
+		{
+			yY = -1f;
+		}
+
+		if (nilaiGentos == 2 || nilaiGentos == 4 || nilaiGentos == 6 || nilaiGentos == 7)
+		{
+			zZ = -1f;
+		}
+
+		if (kesulitan == 7)
+		{
+			waktuTiga = 15.5f;
+			xX = 34f;
+			satu = 12f;
+			dua = 8f;
+			tiga = 4f;
+			empat = 0f;
+			lima = -4f;
+			enam = -8f;
+			tujuh = -12f;
+			delapan = 12f;
+		}
+
+		if (kesulitan == 11)
+		{
+			waktuTiga = 7.2f;
+			xX = 36f;
+			satu = 3.3f;
+			dua = 2.2f;
+			tiga = 1.1f;
+			empat = 0f;
+			lima = -1.1f;
+			enam = -2.2f;
+			tujuh = -3.3f;
+			delapan = 3.3f;
+		}
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		waktuTiga -= Time.deltaTime;
+
+		if (waktuTiga <= satu && waktuTiga > dua)
+		{
+			transform.Rotate(new Vector3(0, 0, xX) * Time.deltaTime);
+		}
+		if (waktuTiga <= dua && waktuTiga > tiga)
+		{
+			transform.Rotate(new Vector3(-xX, 0, 0) * Time.deltaTime);
+		}
+		if (waktuTiga <= tiga && waktuTiga > empat)
+		{
+			transform.Rotate(new Vector3(0, xX, 0) * Time.deltaTime);
+		}
+		if (waktuTiga <= empat && waktuTiga > lima)
+		{
+			transform.Rotate(new Vector3(xX, 0, 0) * Time.deltaTime);
+		}
+
+		if (waktuTiga <= lima && waktuTiga > enam)
+		{
+			transform.Rotate(new Vector3(0f, -xX * yY, 0) * Time.deltaTime);
+		}
+
+		if (waktuTiga <= enam && waktuTiga > tujuh)
+		{
+			transform.Rotate(new Vector3(0f, 0f, xX * zZ) * Time.deltaTime);
+		}
+			
+		if (waktuTiga <= tujuh)
+		{
+			waktuTiga = delapan;
+		}
+	}
+}
