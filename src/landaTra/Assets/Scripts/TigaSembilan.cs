@@ -19,7 +19,7 @@ public class TigaSembilan : MonoBehaviour
 		tombolCCC = ranDe;
 	}
 
-	void simmuldua()
+	public void simmuldua()
 	{
 		SceneManager.UnloadScene("Tumbila Salah");
 		SceneManager.UnloadScene("LaguBetul");
