@@ -136,7 +136,7 @@ public static class Play
 		Pasang<TampilTiga> (Benda ("face 3", kubus), isian);
 		Pasang<TampilEmpat> (Benda ("face 4", kubus), isian);
 		Pasang<TampilLima> (Benda ("face 5", kubus), isian);
-		Pasang<TamipilEnam> (Benda ("face 6", kubus), isian);
+		Pasang<TampilEnam> (Benda ("face 6", kubus), isian);
 		Pasang<NongolDi> (Benda ("NongolDi"), isian);
 		Pasang<DestroyAAA> (Benda ("DestroyAAA"));
 		Pasang<DestroyBBB> (Benda ("DestroyBBB"));

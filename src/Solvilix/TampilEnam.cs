@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class TamipilEnam : MonoBehaviour
+public class TampilEnam : MonoBehaviour
 {
 	public GameObject pertama;
 	public GameObject kedua;
