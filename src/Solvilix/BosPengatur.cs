@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 
 public class BosPengatur : MonoBehaviour {
 
-	int nilaiRoger;
+	int kasusNomor;
 	float timeTunda;
 	int trueLo;
 	int wrongLo;
@@ -11,12 +11,12 @@ public class BosPengatur : MonoBehaviour {
 	int jumlahSkoreWaktu;
 	int waktuSisa;
 	int jumlahWaktuSisa;
-	int itungYee;
-	int kambingYee;
+	int skoreGame;
+	int skoreMaks;
 	int kemudahan;
 
-	int tumBuh = 1;
-	float noKontinu = 0.98f;
+	int kasusBerjalan = 1;
+	float waktuCek = 0.98f;
 	int stopDulu = 1;
 
 	void Awake () {
@@ -46,13 +46,13 @@ public class BosPengatur : MonoBehaviour {
 	}
 
 	void Update () {
-		noKontinu -= Time.deltaTime;
+		waktuCek -= Time.deltaTime;
 
-		if (noKontinu <= 0f && stopDulu == 1) {
-			nilaiRoger = PlayerPrefs.GetInt ("Kasuslo");
-			noKontinu = 0.98f;
+		if (waktuCek <= 0f && stopDulu == 1) {
+			kasusNomor = PlayerPrefs.GetInt ("Kasuslo");
+			waktuCek = 0.98f;
 
-			if (nilaiRoger > tumBuh) {
+			if (kasusNomor > kasusBerjalan) {
 				stopDulu = 777;
 				ProgMembaca ();
 			}
@@ -69,7 +69,7 @@ public class BosPengatur : MonoBehaviour {
 
 	void FixedUpdate () {
 
-		if (nilaiRoger > tumBuh && stopDulu == 777) {
+		if (kasusNomor > kasusBerjalan && stopDulu == 777) {
 			timeTunda -= Time.deltaTime;
 
 			if (timeTunda <= 0f) {
@@ -82,7 +82,7 @@ public class BosPengatur : MonoBehaviour {
 	}
 
 	void ProgInduk (){
-		tumBuh += 1;
+		kasusBerjalan += 1;
 		PlayerPrefs.SetFloat ("SalmanLama", 1.5f);
 
 		skoreWaktu = PlayerPrefs.GetInt ("TimeSkore");
@@ -95,35 +95,35 @@ public class BosPengatur : MonoBehaviour {
 		jumlahWaktuSisa += waktuSisa;
 		PlayerPrefs.SetInt ("jumlahSisaWaktu", jumlahWaktuSisa);
 
-		itungYee = 900 * trueLo + jumlahWaktuSisa;
+		skoreGame = 900 * trueLo + jumlahWaktuSisa;
 
-		kambingYee = PlayerPrefs.GetInt ("KambingMaks");
-		if (itungYee > kambingYee) {
-			PlayerPrefs.SetInt ("KambingMaks", itungYee);
+		skoreMaks = PlayerPrefs.GetInt ("KambingMaks");
+		if (skoreGame > skoreMaks) {
+			PlayerPrefs.SetInt ("KambingMaks", skoreGame);
 			PlayerPrefs.SetInt ("BetulMaks", trueLo);
 			PlayerPrefs.SetInt ("SalahMaks", wrongLo);
 			PlayerPrefs.SetInt ("WaktuMaks", jumlahSkoreWaktu);
 		}
 
 		stopDulu = 1;
-		if (nilaiRoger <= kemudahan) {
-			ProgSatu ();
+		if (kasusNomor <= kemudahan) {
+			MuatKasusBerikut ();
 		}
 
-		if (nilaiRoger > kemudahan) {
-			ProgDua ();
+		if (kasusNomor > kemudahan) {
+			MuatGameAbis ();
 		}
 
 	}
 
-	void ProgSatu() {
+	void MuatKasusBerikut() {
 		SceneManager.UnloadScene ("Tumbila Salah");//kembaliPertama
 		SceneManager.UnloadScene ("LaguBetul");//kembaliPertama
 		SceneManager.UnloadScene ("LaguSalah");//kembaliPertama
 		SceneManager.LoadScene (3, LoadSceneMode.Additive); //hasilKalkulator
 	}
 
-	void ProgDua() {
+	void MuatGameAbis() {
 		SceneManager.UnloadScene ("Tumbila Salah");//kembaliPertama
 		SceneManager.UnloadScene ("LaguBetul");//kembaliPertama
 		SceneManager.UnloadScene ("LaguSalah");//kembaliPertama
