@@ -23,7 +23,7 @@ public class AAButon : MonoBehaviour {
 	public GameObject betulAno;
 	public GameObject perhitWaktu;
 
-	float saatKameraDua = 4.37f;
+	float waktuBaca = 4.37f;
 
 	void Awake () {
 		gambarBetul.SetActive (false);
@@ -32,9 +32,9 @@ public class AAButon : MonoBehaviour {
 	}
 
 	void FixedUpdate () {
-		saatKameraDua -= Time.deltaTime;
+		waktuBaca -= Time.deltaTime;
 
-		if (saatKameraDua <= 2f && saatKameraDua >= 1.3f) {
+		if (waktuBaca <= 2f && waktuBaca >= 1.3f) {
 			trueAAA = PlayerPrefs.GetInt ("NilaiAAA");
 			trueBBB = PlayerPrefs.GetInt ("NilaiBBB");
 			trueCCC = PlayerPrefs.GetInt ("NilaiCCC");

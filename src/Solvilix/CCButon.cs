@@ -22,7 +22,7 @@ public class CCButon : MonoBehaviour {
 	public GameObject betulAno;
 	public GameObject perhitWaktu;
 
-	float saatKameraDua = 4.35f;
+	float waktuBaca = 4.35f;
 
 	void Awake () {
 		gambarBetul.SetActive (false);
@@ -31,9 +31,9 @@ public class CCButon : MonoBehaviour {
 	}
 
 	void FixedUpdate () {
-		saatKameraDua -= Time.deltaTime;
+		waktuBaca -= Time.deltaTime;
 
-		if (saatKameraDua <= 2f && saatKameraDua >= 1.3f) {
+		if (waktuBaca <= 2f && waktuBaca >= 1.3f) {
 			trueAAA = PlayerPrefs.GetInt ("NilaiAAA");
 			trueBBB = PlayerPrefs.GetInt ("NilaiBBB");
 			trueCCC = PlayerPrefs.GetInt ("NilaiCCC");

@@ -1,23 +1,23 @@
 using UnityEngine;
 public class DestroyAAA : MonoBehaviour {
 
-	int nilaiKamera;
+	int nilaiJawaban;
 
-	float saatKamera = 5.2f;
+	float waktuHapus = 5.2f;
 
 	void Update () {
-		saatKamera -= Time.deltaTime;
-		if (saatKamera <= 2f && saatKamera >= 1.2f) {
-			nilaiKamera = PlayerPrefs.GetInt ("NilaiAAA");
+		waktuHapus -= Time.deltaTime;
+		if (waktuHapus <= 2f && waktuHapus >= 1.2f) {
+			nilaiJawaban = PlayerPrefs.GetInt ("NilaiAAA");
 		}
 
-		if (saatKamera <= 0.9f && saatKamera >= 0f && nilaiKamera != 1) {
-			PanggilCombro ();
+		if (waktuHapus <= 0.9f && waktuHapus >= 0f && nilaiJawaban != 1) {
+			Hancurkan ();
 		}
 
 
 	}
-	void PanggilCombro (){
+	void Hancurkan (){
 		Destroy (this.gameObject);
 	}
 }

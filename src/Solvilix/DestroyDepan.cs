@@ -8,10 +8,10 @@ public class DestroyDepan : MonoBehaviour {
 		delayNya -= Time.deltaTime;
 
 		if (delayNya <= 0f) {
-			PanggilMisro ();
+			Hancurkan ();
 		}
 	}
-	void PanggilMisro (){
+	void Hancurkan (){
 		Destroy (this.gameObject);
 	}
 }

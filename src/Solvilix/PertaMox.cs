@@ -12,10 +12,10 @@ public class PertaMox : MonoBehaviour {
 		}
 
 		if (delayNya <= -4.2f) {
-			PanggilMisro ();
+			Hancurkan ();
 		}
 	}
-	void PanggilMisro (){
+	void Hancurkan (){
 		Destroy (this.gameObject);
 	}
 }
