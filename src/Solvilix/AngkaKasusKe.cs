@@ -4,11 +4,11 @@ using UnityEngine.UI;
 public class AngkaKasusKe : MonoBehaviour {
 
 	public Text angkaGantiGambar;
-	int leveLe = 1;
+	int kasusNomor = 1;
 
 	void Start () {
-		leveLe = PlayerPrefs.GetInt("Kasuslo");
-		angkaGantiGambar.text = leveLe.ToString();
+		kasusNomor = PlayerPrefs.GetInt("Kasuslo");
+		angkaGantiGambar.text = kasusNomor.ToString();
 	}
 	
 

@@ -1,12 +1,12 @@
 using UnityEngine;
 
 public class InternetTewas : MonoBehaviour {
-	float waktuQuitox = 1.6f;
+	float waktuQuit = 1.6f;
 
 	void Update () {
-		waktuQuitox -= Time.deltaTime;
+		waktuQuit -= Time.deltaTime;
 
-		if (waktuQuitox <= 0) {
+		if (waktuQuit <= 0) {
 			Application.Quit ();
 		}
 	}

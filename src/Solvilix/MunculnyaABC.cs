@@ -13,17 +13,17 @@ public class MunculnyaABC : MonoBehaviour {
 	IAmazonMobileAds mobileAds;
 
 	float munculABC = 6.7f;
-	int siBanner = 3;
+	int kasusNomor = 3;
 
 	void Awake () {
-		siBanner = PlayerPrefs.GetInt ("Kasuslo");
+		kasusNomor = PlayerPrefs.GetInt ("Kasuslo");
 		tomboLsiA.SetActive (false);
 		tomboLsiB.SetActive (false);
 		tomboLsiC.SetActive (false);
 	}
 
 	void Start () {
-		if (siBanner == 3 || siBanner == 4 || siBanner == 7 || siBanner == 10) {
+		if (kasusNomor == 3 || kasusNomor == 4 || kasusNomor == 7 || kasusNomor == 10) {
 			SetAppKeyDua ();
 			Invoke ("DisplayFloatingAd", 1.2f);
 		}

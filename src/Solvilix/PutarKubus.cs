@@ -3,7 +3,7 @@ using UnityEngine;
 public class PutarKubus : MonoBehaviour
 {
 	private float xX;
-	private int nilaiGentos;
+	private int kasusNomor;
 	private float yY = 1f;
 	private float zZ = 1f;
 	private float waktuTiga;
@@ -20,17 +20,17 @@ public class PutarKubus : MonoBehaviour
 	void Awake()
 	{
 		kesulitan = PlayerPrefs.GetInt("EasyNormal");
-		nilaiGentos = PlayerPrefs.GetInt("Kasuslo");
+		kasusNomor = PlayerPrefs.GetInt("Kasuslo");
 	}
 	// Use this for initialization
 	void Start ()
 	{
-		if (nilaiGentos == 3 || nilaiGentos == 4 || nilaiGentos == 6 || nilaiGentos == 8)
+		if (kasusNomor == 3 || kasusNomor == 4 || kasusNomor == 6 || kasusNomor == 8)
 		{
 			yY = -1f;
 		}
 
-		if (nilaiGentos == 2 || nilaiGentos == 4 || nilaiGentos == 6 || nilaiGentos == 7)
+		if (kasusNomor == 2 || kasusNomor == 4 || kasusNomor == 6 || kasusNomor == 7)
 		{
 			zZ = -1f;
 		}

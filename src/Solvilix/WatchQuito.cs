@@ -3,15 +3,15 @@ using UnityEngine;
 public class WatchQuito : MonoBehaviour
 {
 	public GameObject kanvasQuit;
-	private int nilaiGanti;
+	private int kasusNomor;
 	void Awake(){
-		nilaiGanti = PlayerPrefs.GetInt("Kasuslo");
+		kasusNomor = PlayerPrefs.GetInt("Kasuslo");
 		kanvasQuit.SetActive (false);
 	}
 	// Use this for initialization
 	void Start ()
 	{
-		if (nilaiGanti == 2 || nilaiGanti == 4 || nilaiGanti == 6 ||nilaiGanti == 8 ||nilaiGanti == 10)
+		if (kasusNomor == 2 || kasusNomor == 4 || kasusNomor == 6 ||kasusNomor == 8 ||kasusNomor == 10)
 		{
 			kanvasQuit.SetActive(true);
 		}
