@@ -2,12 +2,12 @@ using UnityEngine;
 public class GerakOut : MonoBehaviour {
 
 	float delayNya = 3.8f;
-	float yeeNaik = 0.02f;
+	float lajuNaik = 0.02f;
 
 	void FixedUpdate () {
 		delayNya -= Time.deltaTime;{
 			if (delayNya <= 0f && delayNya >= -3.05f) {
-				transform.Translate (new Vector3 (0, yeeNaik, 0) * Time.deltaTime);
+				transform.Translate (new Vector3 (0, lajuNaik, 0) * Time.deltaTime);
 			}
 		}
 		

@@ -3,12 +3,12 @@ using UnityEngine;
 public class GerakSatuOut : MonoBehaviour {
 
 	float telatNya = 4.3f;
-	float yeeTurun = -1.6f;
+	float lajuTurun = -1.6f;
 
 	void FixedUpdate () {
 		telatNya -= Time.deltaTime;
 		if (telatNya <= 0f && telatNya >= -1.87f) {
-			transform.Translate (new Vector3 (0, yeeTurun, 0) * Time.deltaTime);
+			transform.Translate (new Vector3 (0, lajuTurun, 0) * Time.deltaTime);
 						} //turun
 
 

@@ -3,24 +3,24 @@ using UnityEngine.SceneManagement;
 
 public class PutarDua : MonoBehaviour {
 	float waktuDua;
-	float xX = 65f;
+	float lajuPutar = 65f;
 
-	float waktuSompreti = 23.7f;
+	float waktuPutar = 23.7f;
 
 	void FixedUpdate () {
-		waktuSompreti -= Time.deltaTime;
+		waktuPutar -= Time.deltaTime;
 		waktuDua -= Time.deltaTime;
-		if (waktuSompreti <= 12f && waktuSompreti > 8f) {
-			transform.Rotate (new Vector3 (xX, 0, 0) * Time.deltaTime);
+		if (waktuPutar <= 12f && waktuPutar > 8f) {
+			transform.Rotate (new Vector3 (lajuPutar, 0, 0) * Time.deltaTime);
 		} //pertama
-		if (waktuSompreti <= 8f && waktuSompreti > 4f) {
-			transform.Rotate (new Vector3 (0, -xX, 0) * Time.deltaTime);
+		if (waktuPutar <= 8f && waktuPutar > 4f) {
+			transform.Rotate (new Vector3 (0, -lajuPutar, 0) * Time.deltaTime);
 		} //kedua
-		if (waktuSompreti <= 4f && waktuSompreti > 0f) {
-			transform.Rotate (new Vector3 (0, 0, xX) * Time.deltaTime);
+		if (waktuPutar <= 4f && waktuPutar > 0f) {
+			transform.Rotate (new Vector3 (0, 0, lajuPutar) * Time.deltaTime);
 		} //ketiga
-		if (waktuSompreti <= 0f) {
-			waktuSompreti = 12f;
+		if (waktuPutar <= 0f) {
+			waktuPutar = 12f;
 		}
 			
 

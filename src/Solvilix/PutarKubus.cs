@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class PutarKubus : MonoBehaviour
 {
-	private float xX;
+	private float lajuPutar;
 	private int kasusNomor;
-	private float yY = 1f;
-	private float zZ = 1f;
+	private float arahY = 1f;
+	private float arahZ = 1f;
 	private float waktuTiga;
 	private float satu;
 	private float dua;
@@ -27,18 +27,18 @@ public class PutarKubus : MonoBehaviour
 	{
 		if (kasusNomor == 3 || kasusNomor == 4 || kasusNomor == 6 || kasusNomor == 8)
 		{
-			yY = -1f;
+			arahY = -1f;
 		}
 
 		if (kasusNomor == 2 || kasusNomor == 4 || kasusNomor == 6 || kasusNomor == 7)
 		{
-			zZ = -1f;
+			arahZ = -1f;
 		}
 
 		if (kesulitan == 7)
 		{
 			waktuTiga = 15.5f;
-			xX = 34f;
+			lajuPutar = 34f;
 			satu = 12f;
 			dua = 8f;
 			tiga = 4f;
@@ -52,7 +52,7 @@ public class PutarKubus : MonoBehaviour
 		if (kesulitan == 11)
 		{
 			waktuTiga = 7.2f;
-			xX = 36f;
+			lajuPutar = 36f;
 			satu = 3.3f;
 			dua = 2.2f;
 			tiga = 1.1f;
@@ -71,29 +71,29 @@ public class PutarKubus : MonoBehaviour
 
 		if (waktuTiga <= satu && waktuTiga > dua)
 		{
-			transform.Rotate(new Vector3(0, 0, xX) * Time.deltaTime);
+			transform.Rotate(new Vector3(0, 0, lajuPutar) * Time.deltaTime);
 		}
 		if (waktuTiga <= dua && waktuTiga > tiga)
 		{
-			transform.Rotate(new Vector3(-xX, 0, 0) * Time.deltaTime);
+			transform.Rotate(new Vector3(-lajuPutar, 0, 0) * Time.deltaTime);
 		}
 		if (waktuTiga <= tiga && waktuTiga > empat)
 		{
-			transform.Rotate(new Vector3(0, xX, 0) * Time.deltaTime);
+			transform.Rotate(new Vector3(0, lajuPutar, 0) * Time.deltaTime);
 		}
 		if (waktuTiga <= empat && waktuTiga > lima)
 		{
-			transform.Rotate(new Vector3(xX, 0, 0) * Time.deltaTime);
+			transform.Rotate(new Vector3(lajuPutar, 0, 0) * Time.deltaTime);
 		}
 
 		if (waktuTiga <= lima && waktuTiga > enam)
 		{
-			transform.Rotate(new Vector3(0f, -xX * yY, 0) * Time.deltaTime);
+			transform.Rotate(new Vector3(0f, -lajuPutar * arahY, 0) * Time.deltaTime);
 		}
 
 		if (waktuTiga <= enam && waktuTiga > tujuh)
 		{
-			transform.Rotate(new Vector3(0f, 0f, xX * zZ) * Time.deltaTime);
+			transform.Rotate(new Vector3(0f, 0f, lajuPutar * arahZ) * Time.deltaTime);
 		}
 			
 		if (waktuTiga <= tujuh)

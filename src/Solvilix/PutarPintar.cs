@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class PutarPintar : MonoBehaviour
 {
-	private float xX = 165f;
+	private float lajuPutar = 165f;
 	private float waktuTiga = 5.5f;
 	
 	// Use this for initialization
@@ -17,27 +17,27 @@ public class PutarPintar : MonoBehaviour
 		waktuTiga -= Time.deltaTime;
 		if (waktuTiga <= 5.7f && waktuTiga > 3.8f)
 		{
-			transform.Rotate(new Vector3(-xX, 0, 0) * Time.deltaTime);
+			transform.Rotate(new Vector3(-lajuPutar, 0, 0) * Time.deltaTime);
 		}
 		if (waktuTiga <= 3.8f && waktuTiga > 1.9f)
 		{
-			transform.Rotate(new Vector3(0, 0, xX) * Time.deltaTime);
+			transform.Rotate(new Vector3(0, 0, lajuPutar) * Time.deltaTime);
 		}
 		if (waktuTiga <= 1.9f && waktuTiga > 0f)
 		{
-			transform.Rotate(new Vector3(xX, 0, 0) * Time.deltaTime);
+			transform.Rotate(new Vector3(lajuPutar, 0, 0) * Time.deltaTime);
 		}
 		if (waktuTiga <= 0f && waktuTiga > -1.9f)
 		{
-			transform.Rotate(new Vector3(0, xX, xX) * Time.deltaTime);
+			transform.Rotate(new Vector3(0, lajuPutar, lajuPutar) * Time.deltaTime);
 		}
 		if (waktuTiga <= -1.9f && waktuTiga > -3.8f)
 		{
-			transform.Rotate(new Vector3(0, 0, -xX) * Time.deltaTime);
+			transform.Rotate(new Vector3(0, 0, -lajuPutar) * Time.deltaTime);
 		}
 		if (waktuTiga <= -3.8f && waktuTiga > -5.7f)
 		{
-			transform.Rotate(new Vector3(0, xX, 0) * Time.deltaTime);
+			transform.Rotate(new Vector3(0, lajuPutar, 0) * Time.deltaTime);
 		}
 		if (waktuTiga <= -5.7f)
 		{ 

@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 
 public class PutarSatu : MonoBehaviour
 {
-	private float xX = 155f;
+	private float lajuPutar = 155f;
 	private float waktuDua = 9.9f;
 	private float waktuTiga = 6.05f;
 	private float waktuSuara = 3.4f;
@@ -18,15 +18,15 @@ public class PutarSatu : MonoBehaviour
 			}
 		if (waktuTiga <= 6f && waktuTiga > 4f)
 		{
-			transform.Rotate(new Vector3(xX, 0, 0) * Time.deltaTime);
+			transform.Rotate(new Vector3(lajuPutar, 0, 0) * Time.deltaTime);
 		}
 		if (waktuTiga <= 4f && waktuTiga > 2f)
 		{
-			transform.Rotate(new Vector3(-90f, xX, 0) * Time.deltaTime);
+			transform.Rotate(new Vector3(-90f, lajuPutar, 0) * Time.deltaTime);
 		}
 		if (waktuTiga <= 2f && waktuTiga > 0f)
 		{
-			transform.Rotate(new Vector3(0, 0, -xX) * Time.deltaTime);
+			transform.Rotate(new Vector3(0, 0, -lajuPutar) * Time.deltaTime);
 		}
 			
 		if (waktuTiga <= 0f)
