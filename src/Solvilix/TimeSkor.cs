@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class TimeSkor : MonoBehaviour
 {
-	private int yourWaktu;
+	private int waktuDipakai;
 	public Text angkaWaktu;
 	public GameObject suaraDetikSaja;
 	public GameObject suaraAlarm;
@@ -38,37 +38,37 @@ public class TimeSkor : MonoBehaviour
 				levelWaktu--;
 				waktuTime = 1f;
 				angkaWaktu.text = levelWaktu.ToString();
-				yourWaktu = 70 - ((kasusNomor - 1) * 5) - levelWaktu;
-				PlayerPrefs.SetInt("TimeSkore", yourWaktu);
+				waktuDipakai = 70 - ((kasusNomor - 1) * 5) - levelWaktu;
+				PlayerPrefs.SetInt("TimeSkore", waktuDipakai);
 				
 				PlayerPrefs.SetInt("SisaWaktu", levelWaktu);
 			}
 
-			if (levelWaktu == 20f && stoper == 111)
+			if (levelWaktu == 20 && stoper == 111)
 			{
 				stoper = 333;
 				Instantiate(suaraDetikSaja);
 			}
 
-			if (levelWaktu == 15f && stoper == 333)
+			if (levelWaktu == 15 && stoper == 333)
 			{
 				stoper = 111;
 				Instantiate(suaraDetikSaja);
 			}
 
-			if (levelWaktu == 10f && stoper == 111)
+			if (levelWaktu == 10 && stoper == 111)
 			{
 				stoper = 333;
 				Instantiate(suaraDetikSaja);
 			}
 
-			if (levelWaktu == 5f && stoper == 333)
+			if (levelWaktu == 5 && stoper == 333)
 			{
 				stoper = 111;
 				Instantiate(suaraAlarm);
 			}
 
-			if (levelWaktu <= 1.99f && stoper == 111)
+			if (levelWaktu <= 1 && stoper == 111)
 			{
 				salahnya = PlayerPrefs.GetInt("Salahlo");
 				salahnya++;
