@@ -5,10 +5,9 @@ public class GerakOut : MonoBehaviour {
 	float lajuNaik = 0.02f;
 
 	void FixedUpdate () {
-		delayNya -= Time.deltaTime;{
-			if (delayNya <= 0f && delayNya >= -3.05f) {
-				transform.Translate (new Vector3 (0, lajuNaik, 0) * Time.deltaTime);
-			}
+		delayNya -= Time.deltaTime;
+		if (delayNya <= 0f && delayNya >= -3.05f) {
+			transform.Translate (new Vector3 (0, lajuNaik, 0) * Time.deltaTime);
 		}
 		
 

@@ -19,8 +19,7 @@ public class MakingDua : MonoBehaviour {
 
 		if (waktuSatuDua <= 0f && sudutNyeDua > bataSudutDua) {
 			sudutNyeDua -= 1f;
-			Vector3 theDevil = new Vector3 (muterXxDua, muterYyDua, 0);
-			transform.rotation = Quaternion.AngleAxis (sudutNyeDua, theDevil);
+			transform.rotation = Quaternion.AngleAxis (sudutNyeDua, new Vector3 (muterXxDua, muterYyDua, 0));
 		}
 	}
 

@@ -15,8 +15,7 @@ public class MakingSatu : MonoBehaviour {
 
 		if (waktuSatu <= 0f && sudutNye >= bataSudut) {
 			sudutNye -= 1.2f;
-			Vector3 theDevil = new Vector3 (muterXx, muterYy, 0);
-			transform.rotation = Quaternion.AngleAxis (sudutNye, theDevil);
+			transform.rotation = Quaternion.AngleAxis (sudutNye, new Vector3 (muterXx, muterYy, 0));
 		}
 
 	}

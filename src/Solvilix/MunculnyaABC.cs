@@ -58,6 +58,6 @@ public class MunculnyaABC : MonoBehaviour {
 		tempatIklan.HorizontalAlign = HorizontalAlign.CENTER;
 		tempatIklan.AdFit = AdFit.FIT_AD_SIZE;
 		Ad iklanNya = mobileAds.CreateFloatingBannerAd (tempatIklan);
-		LoadingStarted mulaiMuat = mobileAds.LoadAndShowFloatingBannerAd (iklanNya);
+		mobileAds.LoadAndShowFloatingBannerAd (iklanNya);
 	}
 }
