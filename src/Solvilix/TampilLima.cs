@@ -12,16 +12,16 @@ public class TampilLima : MonoBehaviour
 	public GameObject kedelapan;
 	public GameObject kesembilan;
 	private int nilaiNya;
-	private bool loadOnez;
+	private bool nilaiDibaca;
 	private bool tampilDice;
 	public float waktuPangil = 2.25f;
 
 	void FixedUpdate ()
 	{
 		waktuPangil -= Time.deltaTime;
-		if (waktuPangil <= 0f && !loadOnez)
+		if (waktuPangil <= 0f && !nilaiDibaca)
 		{
-			loadOnez = true;
+			nilaiDibaca = true;
 			nilaiNya = PlayerPrefs.GetInt("Fivez");
 		}
 
