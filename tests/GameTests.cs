@@ -1,5 +1,5 @@
-// One test for each job of the game, through the start's build list and the stand-in engine's frame step, with no real
-// time and PlayerPrefs emptied first; with them, the branches that the jobs rest on.
+// Tests of the game as a player meets it, through the start's build list and the stand-in engine's frame step, with no
+// real time and PlayerPrefs emptied first; with them, the branches that the game rests on.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,11 +11,11 @@ using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-public class Jobs
+public class GameTests
 {
 	static readonly Quaternion diam = new Quaternion (0, 0, 0, 1);
 
-	public Jobs ()
+	public GameTests ()
 	{
 		foreach (var adegan in SceneManager.loaded.ToList ())
 			SceneManager.UnloadScene (adegan.name);
@@ -72,7 +72,7 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Job1_NewGameResetsThisGameAndKeepsTheBest ()
+	public void NewGameResetsThisGameAndKeepsTheBest ()
 	{
 		PlayerPrefs.SetInt ("Betulo", 4);
 		PlayerPrefs.SetInt ("Kasuslo", 6);
@@ -84,7 +84,7 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Job2_IntroSpinsFrom9_9sTicksEvery4_3sAndIsEasyWithNoChoice ()
+	public void IntroSpinsFrom9_9sTicksEvery4_3sAndIsEasyWithNoChoice ()
 	{
 		SceneManager.LoadScene (0, LoadSceneMode.Additive);
 		Jalan (9.8f);
@@ -100,7 +100,7 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Job3_CaseShowsDifferentFacesItsNumberAndOneRightOptionOfABC ()
+	public void CaseShowsDifferentFacesItsNumberAndOneRightOptionOfABC ()
 	{
 		Mulai ("easy");
 		Jalan (2.5f);
@@ -121,7 +121,7 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Job4_RightAndWrongAnswers ()
+	public void RightAndWrongAnswers ()
 	{
 		Mulai ("easy");
 		Jalan (7f);
@@ -150,7 +150,7 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Job5_ClockCountsDownTicksAndRunsOut ()
+	public void ClockCountsDownTicksAndRunsOut ()
 	{
 		Mulai ("easy");
 		Jalan (9.6f);
@@ -168,7 +168,7 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Job6_NextCaseAddsTheTimesScoresAndKeepsTheBest ()
+	public void NextCaseAddsTheTimesScoresAndKeepsTheBest ()
 	{
 		Mulai ("easy");
 		Jalan (9.6f);
@@ -181,7 +181,7 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Job7_EasyGameEndsAfter7CasesInGameAbisShowingTheBestAndThisGame ()
+	public void EasyGameEndsAfter7CasesInGameAbisShowingTheBestAndThisGame ()
 	{
 		PlayerPrefs.SetInt ("KambingMaks", 99999);
 		PlayerPrefs.SetInt ("BetulMaks", 9);
@@ -196,7 +196,7 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Job8_BestGameOutlivesTheRunAndIsReplacedOnlyWhenBeaten ()
+	public void BestGameOutlivesTheRunAndIsReplacedOnlyWhenBeaten ()
 	{
 		Permainan ("easy", Betul);
 		Play.Klik ("skip");
@@ -215,7 +215,7 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Job9_GameAbisGoesToTheEndBy23_2sAndTheGameQuits1_6sLater ()
+	public void GameAbisGoesToTheEndBy23_2sAndTheGameQuits1_6sLater ()
 	{
 		bool keluar = false;
 		Action berhenti = () => keluar = true;
@@ -233,7 +233,7 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Job10_NormalGameHas11CasesAndBannersOnCases3_4_7And10 ()
+	public void NormalGameHas11CasesAndBannersOnCases3_4_7And10 ()
 	{
 		var layar = Console.Out;
 		var keluaran = new StringWriter ();
@@ -256,7 +256,7 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Job11_QuitOnAnEvenCaseRunsSimulasiDuaToTheEnd ()
+	public void QuitOnAnEvenCaseRunsSimulasiDuaToTheEnd ()
 	{
 		Mulai ("easy");
 		Jalan (1f);
@@ -281,7 +281,7 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Job12_MovingPiecesMoveTurnAndGoOnTheirTimers ()
+	public void MovingPiecesMoveTurnAndGoOnTheirTimers ()
 	{
 		SceneManager.LoadScene (0, LoadSceneMode.Additive);
 		Jalan (1.2f);
